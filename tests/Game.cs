@@ -25,9 +25,9 @@ static class Game
 	public static string[] Menu(params string[] commands) => Play("TEXT_body", Folder(), commands);
 
 	/// <summary>Level 1 with the given spawner, entered from the menu; index 0 is the first given command.</summary>
-	public static string[] Level1(string spawner, params string[] commands) => Level1(spawner, Folder(), commands);
+	public static string[] Level1(string spawner, params string[] commands) => Level1At(Folder(), spawner, commands);
 
-	public static string[] Level1(string spawner, string folder, params string[] commands) =>
+	public static string[] Level1At(string folder, string spawner, params string[] commands) =>
 		Play(spawner, folder, ToLevel1.Concat(commands).ToArray()).Skip(ToLevel1.Length).ToArray();
 
 	public static string Folder() => Directory.CreateTempSubdirectory().FullName;
