@@ -145,9 +145,10 @@ namespace UnityEngine
 		internal static void Repeat(MonoBehaviour owner, string method, float time, float rate) =>
 			timers.Add(new Timer { owner = owner, method = method, due = Clock + time, rate = rate });
 
-		static List<MonoBehaviour> Running(bool started) => scene.Where(g => g.active)
+		/// <summary>Read as it goes, so that a behaviour disabled earlier in the frame is passed over.</summary>
+		static IEnumerable<MonoBehaviour> Running(bool started) => scene.ToList().Where(g => g.active)
 			.SelectMany(g => g.components).OfType<MonoBehaviour>()
-			.Where(b => b.enabled && !b.destroyed && b.started == started).ToList();
+			.Where(b => b.enabled && !b.destroyed && b.started == started);
 
 		static void Collide(string message, GameObject a, GameObject b)
 		{
