@@ -122,8 +122,7 @@ public class TEXT_body : MonoBehaviour
 			spawnalr = true;
 			StartCoroutine_Auto(callDisplay());
 		}
-		// Wraps the index back to the first of the five prefabs. changeTEXTURE only ever
-		// increments it, so this keeps the platform look cycling.
+		// Wraps the index back to the first of the five prefabs.
 		if (!(currentPlatformNO < 5f))
 		{
 			currentPlatformNO = 0f;
@@ -152,7 +151,7 @@ public class TEXT_body : MonoBehaviour
 
 	public virtual void changeTEXTURE()
 	{
-		currentPlatformNO++;
+		currentPlatformNO = (currentPlatformNO + 1f) % 5f;
 	}
 
 	public virtual void OnGUI()
@@ -164,7 +163,7 @@ public class TEXT_body : MonoBehaviour
 			GUI.Label(new Rect((float)Screen.width * 2.9f / 100f, (float)Screen.height * 29f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", score), style2);
 			if (TEXT_player.playerLife >= 1)
 			{
-				GUI.Label(new Rect((float)Screen.width * 38.8f / 100f, (float)Screen.height * 5.5f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", score), style222);
+				GUI.Label(new Rect((float)Screen.width * 38.8f / 100f, (float)Screen.height * 5.5f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", TEXT_player.playerLife), style222);
 			}
 		}
 		if (gameOver == flag && displayPic == flag)

@@ -67,6 +67,11 @@ IEnumerator Start () {
 ReadyToMove = false;
 canJump = false;
 player.ChangeGravity = false;
+playerLife = 0;
+haveEnergy = true;
+shouldAAA = false;
+shouldBBB = false;
+shouldNNN = false;
 Time.timeScale = 0.615f;
 OnRight = true;
 animator = (Animator)GetComponent ("Animator");
@@ -230,10 +235,10 @@ Transform empty;
 if(hit.gameObject.tag == "R") {
 Destroy(hit.gameObject);
 rigidbody.constraints = RigidbodyConstraints.None;
-rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
-rigidbody.constraints = RigidbodyConstraints.FreezeRotationX;
-rigidbody.constraints = RigidbodyConstraints.FreezeRotationY;
-rigidbody.constraints = RigidbodyConstraints.FreezeRotationZ;
+rigidbody.constraints |= RigidbodyConstraints.FreezePositionZ;
+rigidbody.constraints |= RigidbodyConstraints.FreezeRotationX;
+rigidbody.constraints |= RigidbodyConstraints.FreezeRotationY;
+rigidbody.constraints |= RigidbodyConstraints.FreezeRotationZ;
 collider.isTrigger = false;
 tilt = true;
 }

@@ -192,10 +192,10 @@ public class player : MonoBehaviour
         {
             UnityEngine.Object.Destroy(hit.gameObject);
             rigidbody.constraints = RigidbodyConstraints.None;
-            rigidbody.constraints = RigidbodyConstraints.FreezePositionZ;
-            rigidbody.constraints = RigidbodyConstraints.FreezeRotationX;
-            rigidbody.constraints = RigidbodyConstraints.FreezeRotationY;
-            rigidbody.constraints = RigidbodyConstraints.FreezeRotationZ;
+            rigidbody.constraints |= RigidbodyConstraints.FreezePositionZ;
+            rigidbody.constraints |= RigidbodyConstraints.FreezeRotationX;
+            rigidbody.constraints |= RigidbodyConstraints.FreezeRotationY;
+            rigidbody.constraints |= RigidbodyConstraints.FreezeRotationZ;
             collider.isTrigger = false;
             tilt = true;
         }

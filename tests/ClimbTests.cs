@@ -68,7 +68,7 @@ public class ClimbTests
 		Assert.DoesNotContain("LifeEffects", string.Concat(run.Take(52)));
 		Assert.Contains("\"x 49\" | [JumpUpTexture]", run[51]);
 		Assert.Contains("spawn LifeEffects\nsound GainHeart", run[53]);
-		Assert.Contains("\"x 50\" | \"x 50\"", run[53]);
+		Assert.Contains("\"x 50\" | \"x 1\"", run[53]);
 		Assert.Contains("timeScale 1.1889 ", run[74]);
 	}
 

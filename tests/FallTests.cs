@@ -8,18 +8,19 @@ public class FallTests
 	public void AFallWithNoLifeEndsTheRunAndKeepsTheBest()
 	{
 		var folder = Game.Folder();
-		var run = Game.Level1At(folder, "TEXT_body", "wait 0.1", "hit Bonus", "hit Bonus", "wait 0.5", "hit dead", "wait 0.02",
-			"wait 0.86", "wait 0.04", "wait 7.4", "wait 0.02", "key x", "wait 0.02", "click replayTexture", "wait 1");
-		Assert.Contains("spawn endPrefab\nspawn DeathEffects\nstop spawner", run[5]);
-		Assert.DoesNotContain("Your Score", run[6]);
-		Assert.Contains("timeScale 0.2 ", run[6]);
-		Assert.Contains("sound highScoreSound", run[6]);
-		Assert.Contains("screen: \" \" | \"Your Score: 2\" | \"HIGH SCORE: 2\" | highScoreTexture 60 | [quitTexture] | [replayTexture] | [menuTexture]", run[7]);
-		Assert.Contains("timeScale 0 ", run[8]);
-		Assert.DoesNotContain("EnergyTexture", run[10] + run[11]);
-		Assert.DoesNotContain("velocity (0, 0, 0.4)", run[11]);
-		Assert.Contains("level 1", run[13]);
-		Assert.Contains("\"x 0\"", run[13]);
+		var run = Game.Level1At(folder, "TEXT_body", "wait 0.1", "hit Bonus", "hit Bonus", "wait 0.5", "hit platforms", "hit dead", "wait 0.02",
+			"wait 0.86", "wait 0.04", "wait 7.4", "wait 0.02", "key x", "wait 0.02", "click replayTexture", "wait 0.02", "wait 1");
+		Assert.Contains("spawn endPrefab\nspawn DeathEffects\nstop spawner", run[6]);
+		Assert.DoesNotContain("Your Score", run[7]);
+		Assert.Contains("timeScale 0.2 ", run[7]);
+		Assert.Contains("sound highScoreSound", run[7]);
+		Assert.Contains("screen: \" \" | \"Your Score: 2\" | \"HIGH SCORE: 2\" | highScoreTexture 60 | [quitTexture] | [replayTexture] | [menuTexture]", run[8]);
+		Assert.Contains("timeScale 0 ", run[9]);
+		Assert.DoesNotContain("EnergyTexture", run[11] + run[12]);
+		Assert.DoesNotContain("velocity (0, 0, 0.4)", run[12]);
+		Assert.Contains("level 1", run[14]);
+		Assert.Contains("\"x 0\"", run[15]);
+		Assert.DoesNotContain("anim gorilla resting", run[15]);
 
 		var next = Game.Level1At(folder, "TEXT_body", "wait 0.1", "hit dead", "wait 1", "click menuTexture", "wait 0.02");
 		Assert.Contains("\"Your Score: 0\" | \"HIGH SCORE: 2\" | [quitTexture]", next[2]);
