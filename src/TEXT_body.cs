@@ -122,7 +122,8 @@ public class TEXT_body : MonoBehaviour
 			spawnalr = true;
 			StartCoroutine_Auto(callDisplay());
 		}
-		// Wraps the index back to the first of the five prefabs.
+		// Wraps the index back to the first of the five prefabs. changeTEXTURE only ever
+		// increments it, so this keeps the platform look cycling.
 		if (!(currentPlatformNO < 5f))
 		{
 			currentPlatformNO = 0f;
@@ -146,12 +147,12 @@ public class TEXT_body : MonoBehaviour
 		// Random.Range with ints excludes the upper bound, so any entry can be picked. The array
 		// needs at least one entry.
 		currentdelpoint = spawnpointdel[Random.Range(0, Extensions.get_length((Array)spawnpointdel))];
-		Transform val = (Transform)Object.Instantiate(platformPrefabs10[(int)currentPlatformNO], currentdelpoint.transform.position, base.transform.rotation);
+		Transform val = (Transform)Object.Instantiate(platformPrefabs10[(int)currentPlatformNO % 5], currentdelpoint.transform.position, base.transform.rotation);
 	}
 
 	public virtual void changeTEXTURE()
 	{
-		currentPlatformNO = (currentPlatformNO + 1f) % 5f;
+		currentPlatformNO++;
 	}
 
 	public virtual void OnGUI()
