@@ -9,20 +9,20 @@ public class GORILA : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		bool t = true;
-		if(TEXT_player.shouldNNN == t){
-			// Resting fires on every frame that shouldNNN stays true.
+		if(TEXT_player.shouldRest == t){
+			// Resting fires on every frame that shouldRest stays true.
 			Gorilla.SetTrigger("resting");
 		}
 		
-		if(TEXT_player.shouldAAA == t){
+		if(TEXT_player.shouldJump == t){
 			Gorilla.SetTrigger("jumping");
 			// One-shot triggers are cleared after firing, so each request plays once.
-			TEXT_player.shouldAAA = false;
+			TEXT_player.shouldJump = false;
 		}
 		
-		if(TEXT_player.shouldBBB == t){
+		if(TEXT_player.shouldSwitch == t){
 			Gorilla.SetTrigger("switching");
-			TEXT_player.shouldBBB = false;
+			TEXT_player.shouldSwitch = false;
 		}
 		
 	}

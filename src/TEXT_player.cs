@@ -69,9 +69,9 @@ canJump = false;
 player.ChangeGravity = false;
 playerLife = 0;
 haveEnergy = true;
-shouldAAA = false;
-shouldBBB = false;
-shouldNNN = false;
+shouldJump = false;
+shouldSwitch = false;
+shouldRest = false;
 Time.timeScale = 0.615f;
 OnRight = true;
 animator = (Animator)GetComponent ("Animator");
@@ -91,9 +91,9 @@ MovementRestricting();
 }
 
 //constant updating
-public static bool shouldAAA;
-public static bool shouldBBB;
-public static bool shouldNNN;
+public static bool shouldJump;
+public static bool shouldSwitch;
+public static bool shouldRest;
 void Update() {
 	var shouldPPP = true;
 	
@@ -154,14 +154,14 @@ if(Input.GetKeyDown("x") && canJump == shouldApple && haveEnergy == shouldApple 
 rigidbody.AddForce(Vector2.up * height);
 rigidbody.AddForce (Vector3 .right * -1 * height2);
 canJump = false;
-shouldAAA = true;
+shouldJump = true;
 }
 
 if(Input.GetKeyDown("z") && canJump == shouldApple && haveEnergy == shouldApple &&  ReadyToMove == shouldApple) {
 rigidbody.AddForce(Vector2.up * height);
 rigidbody.AddForce (Vector3 .right * -1 * height2);
 canJump = false;
-shouldBBB = true;
+shouldSwitch = true;
 audio.PlayOneShot(jumpSound);
 // The sign of the forward impulse follows OnRight, so each switch heads to the opposite side.
 if(OnRight == true) {
@@ -221,13 +221,13 @@ Body .pts -= 1;
 void OnCollisionStay (Collision hit) {
 if(hit.gameObject.tag == "platforms") {
 canJump = true;
-shouldNNN = true;
+shouldRest = true;
 }
 }
 
 void OnCollisionExit (Collision hit) {
 canJump = false;
-shouldNNN = false;
+shouldRest = false;
 }
 
 void OnTriggerEnter(Collider hit) {
@@ -265,11 +265,11 @@ TEXT_body.score += 1;
 progress += 500;
 Time.timeScale += addScaleMax;
 audio.PlayOneShot(fireSound);
-Transform empty1 = (Transform)Instantiate(fireBigPrefab,
+Transform fireBigInstance = (Transform)Instantiate(fireBigPrefab,
 transform.position,
 transform.rotation);
 // Parented to the Player object so the effect follows it.
-empty1.transform.parent = GameObject.Find("Player").transform;
+fireBigInstance.transform.parent = GameObject.Find("Player").transform;
 if(playerLife <= 0) {
 banana100 += 2;
 }
@@ -290,8 +290,8 @@ if(GUI.RepeatButton(
 //jump if collided with ground
 if(canJump == true && JumpRate <= 0 && haveEnergy == true &&  ReadyToMove == true){
 JUMP();
-shouldAAA = true;
-shouldNNN = false;
+shouldJump = true;
+shouldRest = false;
 }
 
 //switching texture
@@ -304,8 +304,8 @@ if(GUI.RepeatButton(
 //jump if collided with ground
 if(canJump == true && JumpRate <= 0 && haveEnergy == true &&  ReadyToMove == true){
 SWITCH();
-shouldBBB = true;
-shouldNNN = false;
+shouldSwitch = true;
+shouldRest = false;
 }
 GUI.DrawTexture(new Rect(pos.x,pos.y,size.x,size.y),progressBarEmpty);
 // The fill width is progress itself in pixels, so a full bar is 500 px wide whatever size.x is.

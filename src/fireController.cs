@@ -15,10 +15,10 @@ if(TEXT_player.haveEnergy == false) {
 	tagObj[x].active = false;
 	
 	if(spawnalr == false) {
-	Transform empty1 = (Transform)Instantiate(iceParticles, 
+	Transform iceParticlesInstance = (Transform)Instantiate(iceParticles, 
 	transform.position, 
 	transform.rotation);
-	empty1.transform.parent = GameObject.Find("Player").transform;
+	iceParticlesInstance.transform.parent = GameObject.Find("Player").transform;
 	spawnalr = true;
 	}
 }
