@@ -10,8 +10,7 @@ public class BGlight : MonoBehaviour {
 	public float BrightIntensity= 0.4f;
 	// Update is called once per frame
 	void Update () {
-		bool t = true;
-		if(angel.MapDarken == t){
+		if(angel.MapDarken == true){
 			// Lerp by deltaTime*smooth closes about a sixth of the gap per frame at 60 fps with
 			// smooth 10.
 			light.intensity=Mathf.Lerp(light.intensity, DarkIntensity,Time.deltaTime*smooth);

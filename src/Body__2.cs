@@ -52,9 +52,8 @@ public class Body__2 : MonoBehaviour {
 	}
 	
 	void Update () {
-		bool deadline = true;
 
-		if(gameOver == deadline && spawnalr == false){
+		if(gameOver == true && spawnalr == false){
 			Transform endPrefabInstance = 
 				Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation) 
 					as Transform;
@@ -70,7 +69,7 @@ public class Body__2 : MonoBehaviour {
 		}
 		// gameOverScore limits the high score write to one per run.
 		if (!gameOverScore) {
-						if (gameOver == deadline) {
+						if (gameOver == true) {
 							SetHighScore ();
 							gameOverScore=true;
 						}
@@ -95,8 +94,7 @@ public class Body__2 : MonoBehaviour {
 	}
 	
 	void countDown(){
-		bool alive = true;
-		if (READY == alive) {
+		if (READY == true) {
 						timez -= decrease;
 				}
 		
@@ -124,10 +122,9 @@ public class Body__2 : MonoBehaviour {
 	}
 	
 	void Spawnings(){
-		bool filz = true;
 		
 		for(int i=0;i<70; i++){
-			if (leftSpawn == filz) {
+			if (leftSpawn == true) {
 				spawnPlatforms();
 				leftSpawn = false;
 			} else {

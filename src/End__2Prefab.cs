@@ -15,8 +15,7 @@ public class End__2Prefab : MonoBehaviour {
 	}
 	
 	void OnGUI () {
-		bool t = true;
-		if (displayPic == t) {
+		if (displayPic == true) {
 			if (GUI.Button (new Rect (Screen.width*0,Screen.height*0,Screen.width*0.13f,Screen.height*0.16f), quitTexture)) {
 				Application.Quit ();
 			}

@@ -110,9 +110,8 @@ public class TEXT_body : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
 		base.transform.Translate(new Vector3(0f, 1f, 0f) * speed * Time.deltaTime);
-		if (gameOver == flag && !spawnalr)
+		if (gameOver && !spawnalr)
 		{
 			Transform val = (Transform)Object.Instantiate(endPrefab, new Vector3(0f, 0f, 0f), base.transform.rotation);
 			Transform val2 = (Transform)Object.Instantiate(DeathEffects, new Vector3(0f, 0f, 0.835928f), base.transform.rotation);
@@ -129,7 +128,7 @@ public class TEXT_body : MonoBehaviour
 			currentPlatformNO = 0f;
 		}
 		SetHighScore();
-		if (gameOver == flag && YayHighScore == flag)
+		if (gameOver && YayHighScore)
 		{
 			StartCoroutine_Auto(playAudio());
 		}
@@ -157,7 +156,6 @@ public class TEXT_body : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag = true;
 		if (!gameOver)
 		{
 			GUI.Label(new Rect((float)Screen.width * 1.5f / 100f, (float)Screen.height * 9f / 100f, (float)Screen.width * 45f / 100f, (float)Screen.height * 25f / 100f), " ", style1);
@@ -167,13 +165,13 @@ public class TEXT_body : MonoBehaviour
 				GUI.Label(new Rect((float)Screen.width * 38.8f / 100f, (float)Screen.height * 5.5f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", TEXT_player.playerLife), style222);
 			}
 		}
-		if (gameOver == flag && displayPic == flag)
+		if (gameOver && displayPic)
 		{
 			GUI.Label(new Rect((float)(Screen.width * 0), (float)Screen.height * 19f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), " ", style3);
 			GUI.Label(new Rect((float)Screen.width * 30f / 100f, (float)Screen.height * 23.5f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("Your Score: ", score), style5);
 			GUI.Label(new Rect((float)Screen.width * 30f / 100f, (float)Screen.height * 18f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("HIGH SCORE: ", PlayerPrefs.GetInt("HighScore")), style4);
 		}
-		if (newHighScore == flag && gameOver == flag)
+		if (newHighScore && gameOver)
 		{
 			GUI.DrawTexture(new Rect(pos.x, pos.y, size.x, size.y), (Texture)highScoreTexture);
 		}

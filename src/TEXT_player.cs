@@ -95,7 +95,6 @@ public static bool shouldJump;
 public static bool shouldSwitch;
 public static bool shouldRest;
 void Update() {
-	var shouldPPP = true;
 	
 	timeScaleMax2 = TEXT_body.score / 1800;
 	addScaleMax2 = TEXT_body.score / 18000;
@@ -138,26 +137,25 @@ progress = 500;
 		}
 		// After game over, energy is zeroed every frame, so haveEnergy reads false from the next
 		// frame on.
-		if(TEXT_body.gameOver == shouldPPP) {
+		if(TEXT_body.gameOver == true) {
 		progress = 0;
 		}
 }
 /*/*PLAYER MOVEMENT*/
 public void playerMovement() {
-var shouldApple = true;
 // Gravity is reassigned every frame and pulls along +x as well as down. Jumps push along -x
 // against it.
 Physics.gravity = new Vector3 (100,-33,0);
 
 /*/*ON LAND**/
-if(Input.GetKeyDown("x") && canJump == shouldApple && haveEnergy == shouldApple && ReadyToMove == shouldApple) {
+if(Input.GetKeyDown("x") && canJump == true && haveEnergy == true && ReadyToMove == true) {
 rigidbody.AddForce(Vector2.up * height);
 rigidbody.AddForce (Vector3 .right * -1 * height2);
 canJump = false;
 shouldJump = true;
 }
 
-if(Input.GetKeyDown("z") && canJump == shouldApple && haveEnergy == shouldApple &&  ReadyToMove == shouldApple) {
+if(Input.GetKeyDown("z") && canJump == true && haveEnergy == true &&  ReadyToMove == true) {
 rigidbody.AddForce(Vector2.up * height);
 rigidbody.AddForce (Vector3 .right * -1 * height2);
 canJump = false;
