@@ -24,9 +24,7 @@ public class BackGround_Text : MonoBehaviour {
 	void particleBG() {
 
 		
-		Transform BGparticlesInstance = 
-			Instantiate (BGparticles, new Vector3 (100f, -1.833551f, -10f), transform.rotation) 
-				as Transform;
+		Instantiate (BGparticles, new Vector3 (100f, -1.833551f, -10f), transform.rotation);
 	}
 	
 	void ChangeBG(){

@@ -26,9 +26,7 @@ public class Background : MonoBehaviour {
 	void particleBG() {
 
 		
-		Transform BGparticlesInstance = 
-			Instantiate (BGparticles, new Vector3 (100f, -1.833551f, -3f), transform.rotation) 
-				as Transform;
+		Instantiate (BGparticles, new Vector3 (100f, -1.833551f, -3f), transform.rotation);
 	}
 	
 	void ChangeBG(){

@@ -59,9 +59,7 @@ public class Body : MonoBehaviour {
 		transform.Translate (new Vector3(0,1,0) * speed * Time.deltaTime);
 		// spawnalr limits the end screen to one instance per run. The music stops with it.
 		if(gameOver == true && spawnalr == false){
-			Transform endPrefabInstance = 
-				Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation) 
-					as Transform;
+			Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation);
 			audio.Stop();
 			spawnalr=true;
 		}
@@ -70,16 +68,12 @@ public class Body : MonoBehaviour {
 	}
 
 	void spawnPlatforms() {
-		Transform platformPrefabsInstance = 
-			Instantiate (CurrentPlatform, new Vector3 (Random.Range (-4.2f, -0.5f) ,
-				transform.position.y+15, 0f),transform.rotation) 
-				as Transform;
+		Instantiate (CurrentPlatform, new Vector3 (Random.Range (-4.2f, -0.5f) ,
+				transform.position.y+15, 0f),transform.rotation);
 	}
 	void spawnPlatforms2() {
-		Transform platformPrefabsInstance = 
-			Instantiate (CurrentPlatform, new Vector3 (Random.Range (0.5f, 4.2f) ,
-				transform.position.y+15, 0f),transform.rotation) 
-				as Transform;
+		Instantiate (CurrentPlatform, new Vector3 (Random.Range (0.5f, 4.2f) ,
+				transform.position.y+15, 0f),transform.rotation);
 	}
 	
 	void OnGUI () {

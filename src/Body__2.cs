@@ -54,9 +54,7 @@ public class Body__2 : MonoBehaviour {
 	void Update () {
 
 		if(gameOver == true && spawnalr == false){
-			Transform endPrefabInstance = 
-				Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation) 
-					as Transform;
+			Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation);
 			spawnalr=true;
 
 		}
@@ -77,18 +75,15 @@ public class Body__2 : MonoBehaviour {
 	}
 	
 	void spawnPlatforms() {
-		Transform platformPrefabsInstance = Instantiate (platformPrefabs, new Vector3 (
+		Instantiate (platformPrefabs, new Vector3 (
 			Random.Range (-4.2f, -0.5f),
-			transform.position.y+15, 0f),transform.rotation) 
-				as Transform;
+			transform.position.y+15, 0f),transform.rotation);
 		transform.Translate (Vector3.up *4.3f);
 	}
 	
 	void spawnPlatforms2() {
-		Transform platformPrefabsInstance = 
-			Instantiate (platformPrefabs, new Vector3 (Random.Range (0.5f, 4.2f) ,
-				transform.position.y+15, 0f),transform.rotation) 
-				as Transform;
+		Instantiate (platformPrefabs, new Vector3 (Random.Range (0.5f, 4.2f) ,
+				transform.position.y+15, 0f),transform.rotation);
 		transform.Translate (Vector3.up *4.3f);
 		
 	}

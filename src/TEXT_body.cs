@@ -113,8 +113,8 @@ public class TEXT_body : MonoBehaviour
 		base.transform.Translate(new Vector3(0f, 1f, 0f) * speed * Time.deltaTime);
 		if (gameOver && !spawnalr)
 		{
-			Transform val = (Transform)Object.Instantiate(endPrefab, new Vector3(0f, 0f, 0f), base.transform.rotation);
-			Transform val2 = (Transform)Object.Instantiate(DeathEffects, new Vector3(0f, 0f, 0.835928f), base.transform.rotation);
+			Object.Instantiate(endPrefab, new Vector3(0f, 0f, 0f), base.transform.rotation);
+			Object.Instantiate(DeathEffects, new Vector3(0f, 0f, 0.835928f), base.transform.rotation);
 			audio.Stop();
 			// Makes the end prefabs spawn only once per game over. Update keeps running
 			// afterwards.
@@ -146,7 +146,7 @@ public class TEXT_body : MonoBehaviour
 		// Random.Range with ints excludes the upper bound, so any entry can be picked. The array
 		// needs at least one entry.
 		currentdelpoint = spawnpointdel[Random.Range(0, Extensions.get_length((Array)spawnpointdel))];
-		Transform val = (Transform)Object.Instantiate(platformPrefabs10[(int)currentPlatformNO % 5], currentdelpoint.transform.position, base.transform.rotation);
+		Object.Instantiate(platformPrefabs10[(int)currentPlatformNO % 5], currentdelpoint.transform.position, base.transform.rotation);
 	}
 
 	public virtual void changeTEXTURE()

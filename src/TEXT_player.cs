@@ -111,7 +111,7 @@ playerMovement();
 if(banana100 >= 100 && playerLife <= 0){
 playerLife += 1;
 banana100 = 0;
-Transform empty = (Transform)Instantiate(LifeEffects, new Vector3(0,0,0.835928f), transform.rotation);
+Instantiate(LifeEffects, new Vector3(0,0,0.835928f), transform.rotation);
 audio.PlayOneShot(GainHeart);
 }	
 	
@@ -229,7 +229,6 @@ shouldRest = false;
 }
 
 void OnTriggerEnter(Collider hit) {
-Transform empty;
 if(hit.gameObject.tag == "R") {
 Destroy(hit.gameObject);
 rigidbody.constraints = RigidbodyConstraints.None;
@@ -243,7 +242,7 @@ tilt = true;
 if(hit.gameObject.tag == "start") {
 Destroy(hit.gameObject);
 
-empty = (Transform)Instantiate(TimeController,
+Instantiate(TimeController,
 new Vector3(0,0,0),
 transform.rotation);
 

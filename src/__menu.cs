@@ -42,7 +42,7 @@ animator = (Animator)GetComponent ("Animator");
 yield return new WaitForSeconds (0.4f);
 audio.PlayOneShot(iceSound);
 yield return new WaitForSeconds (1);
-Transform empty = (Transform)Instantiate(icePrefab, new Vector3(0,0,0), transform.rotation);
+Instantiate(icePrefab, new Vector3(0,0,0), transform.rotation);
 yield return new WaitForSeconds (0.5f);
 // These objects are looked up by name. GameObject.Find returns null if none by that name is
 // active.
@@ -129,7 +129,7 @@ Application.Quit();
 }
 
 public void explode() {
-Transform empty = (Transform)Instantiate(explodePrefab,new Vector3(0.006367922f,1.309436f,0.5479335f),
+Instantiate(explodePrefab,new Vector3(0.006367922f,1.309436f,0.5479335f),
 	transform.rotation);
 }
 }
