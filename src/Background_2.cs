@@ -6,6 +6,6 @@ public class Background_2 : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		// The int overload of Random.Range excludes the max, so the index stays within the array.
-		this.renderer.material.mainTexture=texturesss[(int)Random.Range(0,texturesss.Length)];
+		this.renderer.material.mainTexture=texturesss[Random.Range(0,texturesss.Length)];
 	}
 }

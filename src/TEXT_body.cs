@@ -78,7 +78,7 @@ public class TEXT_body : MonoBehaviour
 		spawnpoints = new GameObject[3];
 		// Uses the screen size at construction. For example, 1920x1080 gives a badge at (576,
 		// 432).
-		pos = new Vector2((float)Screen.width * 30f / 100f, (float)Screen.height * 40f / 100f);
+		pos = new Vector2(Screen.width * 30f / 100f, Screen.height * 40f / 100f);
 		size = new Vector2(60f, 20f);
 		spawnpointdel = new GameObject[1];
 		platformPrefabs10 = new Transform[5];
@@ -137,7 +137,7 @@ public class TEXT_body : MonoBehaviour
 	public virtual IEnumerator callDisplay()
 	{
 		// The final score panel appears 0.2 seconds after the end effects.
-		yield return (object)new WaitForSeconds(0.2f);
+		yield return new WaitForSeconds(0.2f);
 		displayPic = true;
 	}
 
@@ -145,7 +145,7 @@ public class TEXT_body : MonoBehaviour
 	{
 		// Random.Range with ints excludes the upper bound, so any entry can be picked. The array
 		// needs at least one entry.
-		currentdelpoint = spawnpointdel[Random.Range(0, Extensions.get_length((Array)spawnpointdel))];
+		currentdelpoint = spawnpointdel[Random.Range(0, Extensions.get_length(spawnpointdel))];
 		Object.Instantiate(platformPrefabs10[(int)currentPlatformNO % 5], currentdelpoint.transform.position, base.transform.rotation);
 	}
 
@@ -158,22 +158,22 @@ public class TEXT_body : MonoBehaviour
 	{
 		if (!gameOver)
 		{
-			GUI.Label(new Rect((float)Screen.width * 1.5f / 100f, (float)Screen.height * 9f / 100f, (float)Screen.width * 45f / 100f, (float)Screen.height * 25f / 100f), " ", style1);
-			GUI.Label(new Rect((float)Screen.width * 2.9f / 100f, (float)Screen.height * 29f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", score), style2);
+			GUI.Label(new Rect(Screen.width * 1.5f / 100f, Screen.height * 9f / 100f, Screen.width * 45f / 100f, Screen.height * 25f / 100f), " ", style1);
+			GUI.Label(new Rect(Screen.width * 2.9f / 100f, Screen.height * 29f / 100f, Screen.width * 40f / 100f, Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", score), style2);
 			if (TEXT_player.playerLife >= 1)
 			{
-				GUI.Label(new Rect((float)Screen.width * 38.8f / 100f, (float)Screen.height * 5.5f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", TEXT_player.playerLife), style222);
+				GUI.Label(new Rect(Screen.width * 38.8f / 100f, Screen.height * 5.5f / 100f, Screen.width * 40f / 100f, Screen.height * 20f / 100f), RuntimeServices.op_Addition("x ", TEXT_player.playerLife), style222);
 			}
 		}
 		if (gameOver && displayPic)
 		{
-			GUI.Label(new Rect((float)(Screen.width * 0), (float)Screen.height * 19f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), " ", style3);
-			GUI.Label(new Rect((float)Screen.width * 30f / 100f, (float)Screen.height * 23.5f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("Your Score: ", score), style5);
-			GUI.Label(new Rect((float)Screen.width * 30f / 100f, (float)Screen.height * 18f / 100f, (float)Screen.width * 40f / 100f, (float)Screen.height * 20f / 100f), RuntimeServices.op_Addition("HIGH SCORE: ", PlayerPrefs.GetInt("HighScore")), style4);
+			GUI.Label(new Rect(Screen.width * 0, Screen.height * 19f / 100f, Screen.width * 40f / 100f, Screen.height * 20f / 100f), " ", style3);
+			GUI.Label(new Rect(Screen.width * 30f / 100f, Screen.height * 23.5f / 100f, Screen.width * 40f / 100f, Screen.height * 20f / 100f), RuntimeServices.op_Addition("Your Score: ", score), style5);
+			GUI.Label(new Rect(Screen.width * 30f / 100f, Screen.height * 18f / 100f, Screen.width * 40f / 100f, Screen.height * 20f / 100f), RuntimeServices.op_Addition("HIGH SCORE: ", PlayerPrefs.GetInt("HighScore")), style4);
 		}
 		if (newHighScore && gameOver)
 		{
-			GUI.DrawTexture(new Rect(pos.x, pos.y, size.x, size.y), (Texture)highScoreTexture);
+			GUI.DrawTexture(new Rect(pos.x, pos.y, size.x, size.y), highScoreTexture);
 		}
 	}
 
@@ -181,7 +181,7 @@ public class TEXT_body : MonoBehaviour
 	{
 		// Once saved, the stored best equals the score, so the flag is set again only when the
 		// score climbs further.
-		if (score > (float)PlayerPrefs.GetInt("HighScore"))
+		if (score > PlayerPrefs.GetInt("HighScore"))
 		{
 			YayHighScore = true;
 			PlayerPrefs.SetInt("HighScore", (int)score);
@@ -193,7 +193,7 @@ public class TEXT_body : MonoBehaviour
 		// Cleared before the wait so later Update frames don't start this coroutine again while it
 		// is waiting.
 		YayHighScore = false;
-		yield return (object)new WaitForSeconds(0.15f);
+		yield return new WaitForSeconds(0.15f);
 		newHighScore = true;
 		audio.PlayOneShot(highScoreSound);
 	}
