@@ -7,7 +7,7 @@ public class BackGround_Text : MonoBehaviour {
 	public float currentNO = 1;
 	// Update is called once per frame
 	void Update () {
-		transform.Translate (new Vector3(0,0,1) * BGspeed * Time.deltaTime);
+		transform.Translate (Vector3.forward * BGspeed * Time.deltaTime);
 		// Wraps the texture index to 0 once it reaches 5.
 		if(!(currentNO < 5)){
 			currentNO = 0;

@@ -56,10 +56,10 @@ public class Body : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// The spawner climbs at speed, so new platforms appear 15 units above its current height.
-		transform.Translate (new Vector3(0,1,0) * speed * Time.deltaTime);
+		transform.Translate (Vector3.up * speed * Time.deltaTime);
 		// spawnalr limits the end screen to one instance per run. The music stops with it.
 		if(gameOver == true && spawnalr == false){
-			Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation);
+			Instantiate (endPrefab, Vector3.zero, transform.rotation);
 			audio.Stop();
 			spawnalr=true;
 		}

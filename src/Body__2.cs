@@ -54,7 +54,7 @@ public class Body__2 : MonoBehaviour {
 	void Update () {
 
 		if(gameOver == true && spawnalr == false){
-			Instantiate (endPrefab, new Vector3 (0f, 0f, 00f), transform.rotation);
+			Instantiate (endPrefab, Vector3.zero, transform.rotation);
 			spawnalr=true;
 
 		}

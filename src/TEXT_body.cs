@@ -110,10 +110,10 @@ public class TEXT_body : MonoBehaviour
 
 	public virtual void Update()
 	{
-		base.transform.Translate(new Vector3(0f, 1f, 0f) * speed * Time.deltaTime);
+		base.transform.Translate(Vector3.up * speed * Time.deltaTime);
 		if (gameOver && !spawnalr)
 		{
-			Object.Instantiate(endPrefab, new Vector3(0f, 0f, 0f), base.transform.rotation);
+			Object.Instantiate(endPrefab, Vector3.zero, base.transform.rotation);
 			Object.Instantiate(DeathEffects, new Vector3(0f, 0f, 0.835928f), base.transform.rotation);
 			audio.Stop();
 			// Makes the end prefabs spawn only once per game over. Update keeps running

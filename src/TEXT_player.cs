@@ -243,7 +243,7 @@ if(hit.gameObject.tag == "start") {
 Destroy(hit.gameObject);
 
 Instantiate(TimeController,
-new Vector3(0,0,0),
+Vector3.zero,
 transform.rotation);
 
 

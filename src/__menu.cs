@@ -42,7 +42,7 @@ animator = (Animator)GetComponent ("Animator");
 yield return new WaitForSeconds (0.4f);
 audio.PlayOneShot(iceSound);
 yield return new WaitForSeconds (1);
-Instantiate(icePrefab, new Vector3(0,0,0), transform.rotation);
+Instantiate(icePrefab, Vector3.zero, transform.rotation);
 yield return new WaitForSeconds (0.5f);
 // These objects are looked up by name. GameObject.Find returns null if none by that name is
 // active.

@@ -9,7 +9,7 @@ public class deadZone : MonoBehaviour {
 		if(hit.gameObject.tag == "Player") {
 			if(TEXT_player.playerLife >= 1) {
 				TEXT_player.playerLife -= 1;
-				Instantiate (angelPrefab, new Vector3 (0f, 0f, 0f), transform.rotation);
+				Instantiate (angelPrefab, Vector3.zero, transform.rotation);
 			} else {
 				Body.gameOver = true;
 				TEXT_body.gameOver = true;

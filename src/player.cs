@@ -204,7 +204,7 @@ public class player : MonoBehaviour
             // The trigger is destroyed first, so it can spawn only one TimeController, placed at
             // the world origin.
             UnityEngine.Object.Destroy(hit.gameObject);
-            UnityEngine.Object.Instantiate(TimeController, new Vector3(0, 0, 0), transform.rotation);
+            UnityEngine.Object.Instantiate(TimeController, Vector3.zero, transform.rotation);
         }
         if (hit.gameObject.tag == "READY")
         {
