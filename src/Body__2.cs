@@ -59,9 +59,7 @@ public class Body__2 : MonoBehaviour {
 
 		}
 		// When time runs out, it is clamped to 0 and the run ends.
-		if (timez > 0) {
-						
-		} else {
+		if (timez <= 0) {
 			gameOver=true;
 			timez=0;
 		}

@@ -84,10 +84,6 @@ public class TEXT_body : MonoBehaviour
 		platformPrefabs10 = new Transform[5];
 	}
 
-	static TEXT_body()
-	{
-	}
-
 	public virtual void Start()
 	{
 		displayPic = false;

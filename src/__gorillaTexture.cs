@@ -8,10 +8,6 @@ public class __gorillaTexture : MonoBehaviour
     public Texture iceTexture;
     public Texture nTexture;
 
-    public __gorillaTexture()
-    {
-    }
-
     /// <summary>
     /// Unity runs this Start as a coroutine, so the wait never blocks frames.
     /// </summary>
