@@ -188,17 +188,15 @@ rigidbody.AddForce(Vector3 .right * Force_move);
 public void MovementRestricting() {
 if(rigidbody.velocity.x >= maxSpeed)
 {
- 	float tempVel = maxSpeed;
         Vector3 tempVec = rigidbody.velocity;
-        tempVec.x  = tempVel;
+        tempVec.x = maxSpeed;
         rigidbody.velocity = tempVec;
 }
 
 if(rigidbody.velocity.x <= maxSpeed2)
 {
-	float tempVel2 = maxSpeed2;
         Vector3 tempVec2 = rigidbody.velocity;
-        tempVec2.x = tempVel2;
+        tempVec2.x = maxSpeed2;
         rigidbody.velocity = tempVec2;
 }
 
